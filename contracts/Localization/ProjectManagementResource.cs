@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.ProjectManagement.Localization;
+
+public class ProjectManagementResource
+{
+}

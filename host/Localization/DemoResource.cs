@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.ProjectManagement.Host.Localization;
+
+public class DemoResource
+{
+}
