@@ -2,7 +2,6 @@
 // no registry here serves: the base classes of pages and view components, the MVC set-up with
 // localized [Display] names, and the embedded files served at their own paths.
 using System.Reflection;
-using AutoMapper;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;
@@ -75,7 +74,6 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.RazorPages
 
 namespace Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared
 {
-    [DependsOn(typeof(AbpAutoMapperModule))]
     public class AbpAspNetCoreMvcUiThemeSharedModule : AbpModule
     {
         public override void ConfigureServices(ServiceConfigurationContext context)

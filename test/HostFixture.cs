@@ -11,9 +11,17 @@ namespace Zalvotia.Ics.ProjectManagement.Tests;
 /// </summary>
 public class HostFixture : WebApplicationFactory<Program>
 {
+    private readonly string _database = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
-        builder.UseSetting("ConnectionStrings:Default", $"Data Source={Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db")}");
+        builder.UseSetting("ConnectionStrings:Default", $"Data Source={_database}");
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        base.Dispose(disposing);
+        File.Delete(_database);
     }
 
     public T Service<T>() => Services.CreateScope().ServiceProvider.GetRequiredService<T>();
