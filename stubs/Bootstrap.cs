@@ -63,7 +63,8 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form
                 var metadata = property.Metadata;
                 var attributes = ((DefaultModelMetadata)metadata).Attributes.PropertyAttributes;
                 var name = string.IsNullOrEmpty(Model.Name) ? metadata.PropertyName : Model.Name + "." + metadata.PropertyName;
-                var field = $"id=\"{name.Replace('.', '_')}\" name=\"{name}\"";
+                var id = name.Replace('.', '_');
+                var field = $"id=\"{id}\" name=\"{name}\"";
                 var value = property.Model is DateTime time ? time.ToString("yyyy-MM-ddTHH:mm") : property.Model?.ToString();
                 if (attributes.OfType<HiddenInputAttribute>().Any())
                 {
@@ -99,7 +100,7 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form
                     control = $"<input type=\"{type}\" class=\"form-control{size}\" {field} value=\"{Encode(value)}\"{readOnly} />";
                 }
 
-                output.Content.AppendHtml($"<div class=\"mb-3\"><label class=\"form-label\" for=\"{name.Replace('.', '_')}\">{Encode(metadata.DisplayName ?? metadata.PropertyName)}</label>{control}</div>");
+                output.Content.AppendHtml($"<div class=\"mb-3\"><label class=\"form-label\" for=\"{id}\">{Encode(metadata.DisplayName ?? metadata.PropertyName)}</label>{control}</div>");
             }
         }
 
