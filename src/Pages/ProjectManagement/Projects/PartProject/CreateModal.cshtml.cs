@@ -14,7 +14,7 @@ namespace Zalvotia.Ics.ProjectManagement.Web.Pages.ProjectManagement.Projects.Pa
     public class CreateModalModel : ProjectManagementPageModel
     {
         private readonly IPartProjectAppService _service;
-        private readonly IUnitProjectAppService _unitProjectInfoService;
+        private readonly IUnitProjectAppService _unitProjectService;
 
         /// <summary>
         /// Read from the query on GET only. The post relies on the ids inside ViewModel.
@@ -28,10 +28,10 @@ namespace Zalvotia.Ics.ProjectManagement.Web.Pages.ProjectManagement.Projects.Pa
         [BindProperty]
         public CreatePartProjectViewModel ViewModel { get; set; }
 
-        public CreateModalModel(IPartProjectAppService service, IUnitProjectAppService unitProjectInfoService)
+        public CreateModalModel(IPartProjectAppService service, IUnitProjectAppService unitProjectService)
         {
             _service = service;
-            _unitProjectInfoService = unitProjectInfoService;
+            _unitProjectService = unitProjectService;
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace Zalvotia.Ics.ProjectManagement.Web.Pages.ProjectManagement.Projects.Pa
         /// </summary>
         public virtual async Task OnGetAsync()
         {
-            var unitProject = await _unitProjectInfoService.GetAsync(UnitProjectId);
+            var unitProject = await _unitProjectService.GetAsync(UnitProjectId);
             ViewModel = new CreatePartProjectViewModel();
             ViewModel.ProjectId = unitProject.ProjectId;
             ViewModel.ProjectName = unitProject.ProjectName;
