@@ -15,12 +15,12 @@ namespace Zalvotia.Ics.ProjectManagement.Web.Pages.ProjectManagement.Projects.Pa
         [BindProperty(SupportsGet = true)]
         public string SysNo { get; set; }
 
-        public CpmComponentFilterInput Filter { get; set; }
+        public PartProjectFilterInput Filter { get; set; }
 
         /// <summary>
         /// Filter fields for the part project list. Name uses the small form control size.
         /// </summary>
-        public class CpmComponentFilterInput
+        public class PartProjectFilterInput
         {
             [Display(Name = "PartProjectName")]
             [FormControlSize(AbpFormControlSize.Small)]

@@ -18,9 +18,9 @@ namespace Zalvotia.Ics.ProjectManagement.Web.Pages.ProjectManagement.Projects.Pr
         /// Not bound from the request. It only renders the filter inputs, labeled through
         /// localization keys.
         /// </summary>
-        public CpmComponentFilterInput Filter { get; set; }
+        public ProjectInfoFilterInput Filter { get; set; }
 
-        public class CpmComponentFilterInput
+        public class ProjectInfoFilterInput
         {
             [FormControlSize(AbpFormControlSize.Small)]
             [Display(Name = "ProjectInfoName")]

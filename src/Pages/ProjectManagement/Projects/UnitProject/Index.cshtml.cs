@@ -18,9 +18,9 @@ namespace Zalvotia.Ics.ProjectManagement.Web.Pages.ProjectManagement.Projects.Un
         /// Not bound from the request. It only drives rendering of the filter inputs, whose Display
         /// names are localization keys.
         /// </summary>
-        public CpmComponentFilterInput Filter { get; set; }
+        public UnitProjectFilterInput Filter { get; set; }
 
-        public class CpmComponentFilterInput
+        public class UnitProjectFilterInput
         {
             [FormControlSize(AbpFormControlSize.Small)]
             [Display(Name = "UnitProjectName")]
