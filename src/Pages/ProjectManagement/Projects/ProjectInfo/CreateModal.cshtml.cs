@@ -33,7 +33,7 @@ namespace Zalvotia.Ics.ProjectManagement.Web.Pages.ProjectManagement.Projects.Pr
         {
             ViewModel = new CreateEditProjectInfoViewModel();
             ViewModel.SysNo = SysNo;
-            // DateTime.Today gives the server's local date at midnight, for example 2024‑03‑05
+            // DateTime.Today gives the server's local date at midnight, for example 2024-03-05
             // 00:00.
             ViewModel.StartTime = DateTime.Today;
             return Task.CompletedTask;
